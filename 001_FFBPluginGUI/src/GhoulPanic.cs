@@ -1,0 +1,40 @@
+using MetroFramework.Forms;
+using System.Windows.Forms;
+
+namespace FFBPluginGUI {
+	/// <summary>
+	/// GhoulPanic page that only offers device 2, yet also has a plain Min/Max Force pair.
+	/// </summary>
+	public class GhoulPanic : Helper {
+		//Constructor
+		public GhoulPanic(MetroForm obj1) {
+			obj = obj1;
+			//Create screen
+			InitializeComponent();	
+		}
+				    
+		//Sets up each part of the page
+		private void InitializeComponent() {
+			SuspendLayout();
+			//Adds in default GUI for Force Feedback device
+			AutoAddDevice2Selector();
+
+			AutoAddLongTextBox("Options", "");
+            AutoAddComponent("EnableRumbleDevice2");
+            AutoAddComponent("ReverseRumbleDevice2");
+            AutoAddLongTextBox("Modify how rumble works", "You can modify each motor for how you want effect");
+            AutoAddShortTrackBarBlock("RumbleStrengthLeftMotorGhoulPanic", "L Rumble Motor Strength", 0, 100, "Strength of Left Rumble Motor");
+			AutoAddShortTrackBarBlock("RumbleStrengthRightMotorGhoulPanic", "R Rumble Motor Strength", 0, 100, "Strength of Right Rumble Motor");
+
+			New2ColsPage();
+			AutoAddComponent("GlobalForceHeader");
+			AutoAddShortTrackBarBlock("MinForceGhoulPanic", "Min Force", 0, 100, "Minimum overrall force strength that will be applied to device");
+			AutoAddShortTrackBarBlock("MaxForceGhoulPanic", "Max Force", 0, 100, "Maximum overrall force strength that will be applied to device");
+			AutoAddComponent("GlobalForceHeaderDevice2");
+			AutoAddShortTrackBarBlock("MinForceGhoulPanicDevice2", "Min Force", 0, 100, "Minimum overrall force strength that will be applied to device 2");
+			AutoAddShortTrackBarBlock("MaxForceGhoulPanicDevice2", "Max Force", 0, 100, "Maximum overrall force strength that will be applied to device 2");
+
+			Init();
+		}
+	}     
+}

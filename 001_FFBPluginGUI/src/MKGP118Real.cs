@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+
+namespace FFBPluginGUI
+{
+    public class MKGP118Real : Helper
+    {
+        public MKGP118Real(MetroFramework.Forms.MetroForm obj1)
+        {
+            obj = obj1;
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+
+            //comp auto add section
+            AutoAddDevice1Selector();
+            AutoAddComponent("FeedbackLength");
+            AutoAddComponent("CommonOptions");
+            AutoAddComponent("PowerMode");
+            AutoAddComponent("AlternativeFFB");
+            AutoAddComponent("EnableDamper");
+            AutoAddShortCheckBox("SpringEnable", "Enable Spring Effect", "Forces spring effect to work all the time");
+            AutoAddLongTrackBarBlock("DamperStrength", "Damper Strength", 0, 100, "Strength of damper effect to lower oscillation");
+            AutoAddLongTrackBarBlock("SpringStrength", "Spring Strength", 0, 100, "Spring Strength for wheels only");
+
+            //2nd col comp auto add section
+            New2ColsPage();
+            AutoAddComponent("GlobalForce");
+            AutoAddComponent("AltGlobalForce");
+
+            //sets warnings etc
+            Init();
+        }
+    }
+}
