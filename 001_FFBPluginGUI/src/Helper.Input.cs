@@ -1,6 +1,5 @@
 using MetroFramework.Controls;
 using System;
-using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -16,7 +15,7 @@ namespace FFBPluginGUI
         /// meanwhile, and clicking a label clears it to cancel the wait.
         /// </summary>
         protected bool bet;
-        /// <summary>Name of the last key pressed in the window during a Key capture.</summary>
+        /// <summary>Name of the last key pressed in the window; a capture clears it first.</summary>
         protected string pressedKey;
 
         /// <summary>
@@ -113,8 +112,8 @@ namespace FFBPluginGUI
         }
 
         /// <summary>
-        /// The number of a pressed button (type "Button") or of an axis more than half its range
-        /// away from where it rested (type "Axis"), or null.
+        /// The number of a pressed button (type "Button") or of an axis moved more than a quarter of
+        /// its range away from where it rested (type "Axis"), or null.
         /// </summary>
         string FindJoystickInput(string type, IntPtr[] joysticks, short[][] restingAxes)
         {
