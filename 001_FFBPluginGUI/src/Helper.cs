@@ -1499,10 +1499,10 @@ namespace FFBPluginGUI
             }
             else
             {
-                // Index mode: a negative stored value leaves the text empty. Otherwise the value
-                // indexes the choices list directly.
+                // Index mode: a stored value outside the choices leaves the text empty. Otherwise
+                // the value indexes the choices list directly.
                 int iniValueInt = GetIniValueInt(@params);
-                if (iniValueInt >= 0) { metroComboBox.Text = choiceList[iniValueInt]; }
+                if (iniValueInt >= 0 && iniValueInt < choiceList.Length) { metroComboBox.Text = choiceList[iniValueInt]; }
             }
             // Params and values are stored with the box at the same index, so the handler can
             // repeat the same mode choice.

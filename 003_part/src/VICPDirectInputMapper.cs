@@ -10,6 +10,7 @@ internal static class VICPDirectInputMapper
 {
     private static readonly ManualResetEvent CaptureComplete = new ManualResetEvent(false);
     private static int CaptureClaimed;
+    private static int ListenersLeft;
 
     /// <summary>
     /// Escapes only backslash and double quote; a null value becomes an empty JSON string.
@@ -87,6 +88,7 @@ internal static class VICPDirectInputMapper
                 return;
             }
 
+            ListenersLeft = devices.Count;
             foreach (var capturedDevice in devices)
             {
                 var listener = new Thread(() => ListenForInput(capturedDevice));
@@ -99,7 +101,11 @@ internal static class VICPDirectInputMapper
                 Thread.Sleep(10);
             }
 
-            CaptureComplete.WaitOne();
+            // With no device, or once every listener has failed, there is nothing to wait for.
+            if (devices.Count > 0)
+                CaptureComplete.WaitOne();
+            if (CaptureClaimed == 0)
+                Environment.ExitCode = 1;
         }
     }
 
@@ -228,6 +234,8 @@ internal static class VICPDirectInputMapper
         catch (Exception ex)
         {
             EmitStatus(device, "listener failed: " + ex.GetType().Name + ": " + ex.Message);
+            if (Interlocked.Decrement(ref ListenersLeft) == 0)
+                CaptureComplete.Set();
         }
     }
 
