@@ -14,7 +14,7 @@ namespace FFBPluginGUI
         /// True while an input select waits for its input. The timer leaves the labels alone
         /// meanwhile, and clicking a label clears it to cancel the wait.
         /// </summary>
-        protected bool bet;
+        protected bool waitingForInput;
         /// <summary>Name of the last key pressed in the window; a capture clears it first.</summary>
         protected string pressedKey;
 
@@ -79,13 +79,14 @@ namespace FFBPluginGUI
         /// Waits, with the window still painting, for the input the select's type asks for and
         /// stores it: the number of the first button pressed or of the first axis moved well away
         /// from where it rested, on any joystick, or the name of the next key pressed in the window.
-        /// A click on the label meanwhile clears bet and ends the wait, as does hiding the page.
+        /// A click on the label meanwhile clears waitingForInput and ends the wait, as does hiding
+        /// the page.
         /// </summary>
         protected void InputSelectLink_Click(object sender, EventArgs e, int index)
         {
             string type = inputSelectTypeList[index];
             inputSelectLabelList[index].Text = type == "Axis" ? "Move an axis" : "Press a " + type.ToLower();
-            bet = true;
+            waitingForInput = true;
             pressedKey = null;
             KeyPreview = true;
             SDL_JoystickUpdate();
@@ -97,7 +98,7 @@ namespace FFBPluginGUI
                 restingAxes[i] = new short[SDL_JoystickNumAxes(joysticks[i])];
                 for (int axis = 0; axis < restingAxes[i].Length; axis++) { restingAxes[i][axis] = SDL_JoystickGetAxis(joysticks[i], axis); }
             }
-            while (bet && Visible)
+            while (waitingForInput && Visible)
             {
                 Application.DoEvents();
                 SDL_JoystickUpdate();
@@ -105,7 +106,7 @@ namespace FFBPluginGUI
                 if (value != null)
                 {
                     SetIniValue(inputSelectParamList[index], value);
-                    bet = false;
+                    waitingForInput = false;
                 }
                 Thread.Sleep(10);
             }
@@ -152,8 +153,8 @@ namespace FFBPluginGUI
         {
             if (leftColPosY > maxPosY) { maxPosY = leftColPosY; }
             if (rightColPosY > maxPosY) { maxPosY = rightColPosY; }
-            ClientSize = new System.Drawing.Size(wIndowsWidth, maxPosY + margin);
-            backLink.Location = new System.Drawing.Point(wIndowsWidth - margin - 60, 7);
+            ClientSize = new System.Drawing.Size(windowWidth, maxPosY + margin);
+            backLink.Location = new System.Drawing.Point(windowWidth - margin - 60, 7);
             backLink.Name = "";
             backLink.Size = new System.Drawing.Size(60, 23);
             backLink.TabStop = false;

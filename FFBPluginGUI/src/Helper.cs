@@ -27,7 +27,7 @@ namespace FFBPluginGUI
         /// Form width that grows as pages are added. It starts at one two-column page (320), so the
         /// first page needs no New*Page call.
         /// </summary>
-        protected int wIndowsWidth;
+        protected int windowWidth;
         /// <summary>
         /// minPosY is the top row of every page, just under the form header. maxPosY keeps the
         /// greatest left-column height reached on finished pages, so the form height can cover the
@@ -119,7 +119,7 @@ namespace FFBPluginGUI
             page1ColWidth = 165;
             page2ColsWidth = 320;
             is1ColPage = false;
-            wIndowsWidth = 320;
+            windowWidth = 320;
             margin = 10;
             minPosY = 37;
             maxPosY = 0;
@@ -214,7 +214,7 @@ namespace FFBPluginGUI
             }
             // The form grows by the width of the page being opened, while the X step above uses
             // the old page's width.
-            wIndowsWidth = wIndowsWidth + page1ColWidth;
+            windowWidth = windowWidth + page1ColWidth;
             // Clearing the type stops the AutoAdd methods from inserting a group gap at the top of
             // the new page.
             lastItemType = "";
@@ -246,7 +246,7 @@ namespace FFBPluginGUI
             {
                 rightColX = rightColX + page2ColsWidth;
             }
-            wIndowsWidth = wIndowsWidth + page2ColsWidth;
+            windowWidth = windowWidth + page2ColsWidth;
             lastItemType = "";
             is1ColPage = false;
         }
@@ -1925,7 +1925,7 @@ namespace FFBPluginGUI
         protected void InputSelectLabel_Click(object sender, EventArgs e, int index)
         {
             SetIniValue(inputSelectParamList[index], "99");
-            bet = false;
+            waitingForInput = false;
         }
 
         protected void InputSelectLabel0_Click(object sender, EventArgs e) { InputSelectLabel_Click(sender, e, 0); }
@@ -2002,14 +2002,14 @@ namespace FFBPluginGUI
 
         /// <summary>
         /// Refreshes one input-select label from the settings file on each tick. It updates only
-        /// while bet is false. The value 99 is shown as "Not Defined". Key types show the stored
-        /// text, other types show the stored number.
+        /// while waitingForInput is false. The value 99 is shown as "Not Defined". Key types show the
+        /// stored text, other types show the stored number.
         /// </summary>
         protected void InputSelectTimer_Tick(object sender, EventArgs e, int index)
         {
             int intValue = GetIniValueInt(inputSelectParamList[index]);
             string value = GetIniValue(inputSelectParamList[index]);
-            if (!bet)
+            if (!waitingForInput)
             {
                 if (inputSelectTypeList[index] == "Key")
                 {
