@@ -4,7 +4,7 @@ namespace FFBPluginGUI
     {
         public DemulFasterThanSpeedInput(MetroFramework.Forms.MetroForm obj1)
         {
-            obj = (MetroFramework.Forms.MetroForm)obj1;
+            obj = obj1;
             InitializeComponent();
         }
 
@@ -47,7 +47,7 @@ namespace FFBPluginGUI
 
             New2ColsPage();
 
-            AddTextBox("Set or remove axis/button configuration below", (int)leftColX, minPosY, (margin + longWidth) * 2, textBoxHeight, "Select Input then move or press Axis or Button");
+            AddTextBox("Set or remove axis/button configuration below", leftColX, minPosY, (margin + longWidth) * 2, textBoxHeight, "Select Input then move or press Axis or Button");
 
             leftColPosY = textBoxOuterHeight + minPosY;
 

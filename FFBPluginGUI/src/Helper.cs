@@ -119,7 +119,7 @@ namespace FFBPluginGUI
             page1ColWidth = 165;
             page2ColsWidth = 320;
             is1ColPage = false;
-            windowWidth = 320;
+            windowWidth = page2ColsWidth;
             margin = 10;
             minPosY = 37;
             maxPosY = 0;
@@ -138,8 +138,8 @@ namespace FFBPluginGUI
             comboBoxOuterHeight = 37;
             inputSelectOuterHeight = 29;
             // Both column cursors begin at minPosY, so the first page starts under the header.
-            leftColPosY = 37;
-            rightColPosY = 37;
+            leftColPosY = minPosY;
+            rightColPosY = minPosY;
             nextItemOnRightCol = false;
             lastItemType = "";
             tabIndex = 0;
@@ -556,7 +556,7 @@ namespace FFBPluginGUI
             // The name is left empty. Controls are found through the field passed in, not by name.
             comboBox.Name = "";
             comboBox.Items.Add("Select no device");
-            comboBox.Size = new System.Drawing.Size(longWidth, 29);
+            comboBox.Size = new System.Drawing.Size(longWidth, comboBoxHeight);
             comboBox.TabIndex = tabIndex++;
             comboBox.TabStop = false;
             comboBox.UseSelectable = false;
@@ -973,17 +973,14 @@ namespace FFBPluginGUI
         /// </summary>
         protected void AddTrackBarLabel(string param, int locX, int locY, int width, int height)
         {
-            int listIndex = trackBarList.Count - 1;
-            MetroLabel metroTrackLabel = trackBarLabelList[listIndex];
-            int value = GetIniValueInt(param);
+            MetroLabel metroTrackLabel = trackBarLabelList[trackBarList.Count - 1];
             metroTrackLabel.AutoSize = false;
             metroTrackLabel.Location = new System.Drawing.Point(locX, locY);
             metroTrackLabel.Name = "";
             metroTrackLabel.Size = new System.Drawing.Size(width, height);
             metroTrackLabel.TabStop = false;
             metroTrackLabel.TextAlign = ContentAlignment.TopCenter;
-            metroTrackLabel.Text = Convert.ToString(value);
-            trackBarLabelList[listIndex] = metroTrackLabel;
+            metroTrackLabel.Text = Convert.ToString(GetIniValueInt(param));
             Controls.Add(metroTrackLabel);
         }
 
@@ -1159,7 +1156,6 @@ namespace FFBPluginGUI
         protected void AddCheckBox(string param, string text, int locX, int locY, int width, int height, string tooltip)
         {
             MetroCheckBox metroCheckBox = new MetroCheckBox();
-            int cbValue = GetIniValueInt(param);
             metroCheckBox.AutoSize = true;
             metroCheckBox.Location = new System.Drawing.Point(locX, locY);
             metroCheckBox.Name = "";
@@ -1169,7 +1165,7 @@ namespace FFBPluginGUI
             metroCheckBox.Text = text;
             metroCheckBox.UseSelectable = false;
             // Checked is set before the handler is attached, so loading does not rewrite the file.
-            metroCheckBox.Checked = cbValue != 0;
+            metroCheckBox.Checked = GetIniValueInt(param) != 0;
             checkBoxList.Add(metroCheckBox);
             checkBoxParamList.Add(param);
             // Handlers exist for indexes 0 to 29 only. Check boxes past 30 on one form are shown
@@ -1471,14 +1467,13 @@ namespace FFBPluginGUI
             metroComboBox.TabIndex = tabIndex++;
             metroComboBox.TabStop = false;
             metroComboBox.UseSelectable = false;
-            string[] choiceList = choices.Split(new char[1] { '|' });
+            string[] choiceList = choices.Split('|');
             for (int i = 0; i < choiceList.Length; i++)
             {
-                string item = choiceList[i];
-                metroComboBox.Items.Add(item);
+                metroComboBox.Items.Add(choiceList[i]);
             }
 
-            string[] paramList = @params.Split(new char[1] { '|' });
+            string[] paramList = @params.Split('|');
             // Flag mode: the shown choice is the last key whose stored value is 1. If none is 1,
             // the text stays empty.
             if (paramList.Length > 1)
@@ -1490,7 +1485,7 @@ namespace FFBPluginGUI
             }
             else if (values != "")
             {
-                string[] valueList = values.Split(new char[1] { '|' });
+                string[] valueList = values.Split('|');
                 string iniValue = GetIniValue(@params);
                 for (int j = 0; j < valueList.Length; j++)
                 {
@@ -1747,9 +1742,8 @@ namespace FFBPluginGUI
         protected void ComboBox_SelectedIndexChanged(object sender, EventArgs e, int index)
         {
             int selectedOption = comboBoxList[index].SelectedIndex;
-            string[] iniParams = comboBoxParamList[index].Split(new char[1] { '|' });
-            int iniParamsLength = iniParams.Length;
-            if (iniParamsLength > 1)
+            string[] iniParams = comboBoxParamList[index].Split('|');
+            if (iniParams.Length > 1)
             {
                 for (int i = 0; i < iniParams.Length; i++)
                 {
@@ -1767,7 +1761,7 @@ namespace FFBPluginGUI
             }
             else if (comboBoxValueList[index] != "")
             {
-                string[] values = comboBoxValueList[index].Split(new char[1] { '|' });
+                string[] values = comboBoxValueList[index].Split('|');
                 SetIniValue(comboBoxParamList[index], values[comboBoxList[index].SelectedIndex]);
             }
             else

@@ -60,9 +60,9 @@ namespace FFBPluginGUI
 
             AutoAddShortTrackBarBlock("PedalDeadzone", "Pedal Deadzone", 0, 100, "Set pedal deadzone to set deadzone on device");
 
-            string strDataTemp = "1|2|3|4";
+            string cabinetIds = "1|2|3|4";
 
-            AutoAddLongComboBoxBlock("CabinetID", strDataTemp, "Cabinet ID", strDataTemp, "");
+            AutoAddLongComboBoxBlock("CabinetID", cabinetIds, "Cabinet ID", cabinetIds, "");
 
 
 

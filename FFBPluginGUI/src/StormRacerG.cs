@@ -43,9 +43,7 @@ namespace FFBPluginGUI
             AutoAddLongTrackBarBlock("DamperStrength", "Damper Strength", 0, 100, "Strength of damper effect to lower oscillation");
 
 
-            string strDataTemp = "0|1|2";
-
-            AutoAddLongComboBoxBlock("EnableForceSpringEffect", strDataTemp, "Enable Spring Effect", "Off|On|On while not racing", "Enable spring effect if required");
+            AutoAddLongComboBoxBlock("EnableForceSpringEffect", "0|1|2", "Enable Spring Effect", "Off|On|On while not racing", "Enable spring effect if required");
 
             AutoAddLongTrackBarBlock("ForceSpringStrength", "Spring Strength", 0, 100, "How strong the spring effect is when on");
 
