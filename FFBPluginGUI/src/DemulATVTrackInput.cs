@@ -2,9 +2,9 @@ namespace FFBPluginGUI
 {
     public class DemulATVTrackInput : Helper
     {
-        public DemulATVTrackInput(MetroFramework.Forms.MetroForm obj1)
+        public DemulATVTrackInput(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

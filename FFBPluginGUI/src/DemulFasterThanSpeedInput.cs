@@ -2,9 +2,9 @@ namespace FFBPluginGUI
 {
     public class DemulFasterThanSpeedInput : Helper
     {
-        public DemulFasterThanSpeedInput(MetroFramework.Forms.MetroForm obj1)
+        public DemulFasterThanSpeedInput(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -2,9 +2,9 @@ namespace FFBPluginGUI
 {
     public class DemulInitialDInput : Helper
     {
-        public DemulInitialDInput(MetroFramework.Forms.MetroForm obj1)
+        public DemulInitialDInput(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -9,11 +9,11 @@ namespace FFBPluginGUI
     /// </summary>
     public class DemulMaximumSpeedInput : Helper
     {
-        public DemulMaximumSpeedInput(MetroFramework.Forms.MetroForm obj1)
+        public DemulMaximumSpeedInput(MetroFramework.Forms.MetroForm parent)
         {
             try
             {
-                obj = obj1;
+                parentForm = parent;
                 InitializeComponent();
             }
             catch

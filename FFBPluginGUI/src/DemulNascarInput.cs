@@ -10,11 +10,11 @@ namespace FFBPluginGUI
     /// </summary>
     public class DemulNascarInput : Helper
     {
-        public DemulNascarInput(MetroFramework.Forms.MetroForm obj1)
+        public DemulNascarInput(MetroFramework.Forms.MetroForm parent)
         {
             try
             {
-                obj = obj1;
+                parentForm = parent;
                 InitializeComponent();
             }
             catch

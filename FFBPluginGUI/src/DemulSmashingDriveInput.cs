@@ -10,11 +10,11 @@ namespace FFBPluginGUI
     /// </summary>
     public class DemulSmashingDriveInput : Helper
     {
-        public DemulSmashingDriveInput(MetroFramework.Forms.MetroForm obj1)
+        public DemulSmashingDriveInput(MetroFramework.Forms.MetroForm parent)
         {
             try
             {
-                obj = obj1;
+                parentForm = parent;
                 InitializeComponent();
             }
             catch

@@ -9,9 +9,9 @@ namespace FFBPluginGUI
     /// </summary>
     public class DirtDevils : Helper
     {
-        public DirtDevils(MetroForm obj1)
+        public DirtDevils(MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent(); // Initializes everything
         }
         private void InitializeComponent()

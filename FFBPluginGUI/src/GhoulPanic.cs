@@ -7,8 +7,8 @@ namespace FFBPluginGUI {
 	/// </summary>
 	public class GhoulPanic : Helper {
 		//Constructor
-		public GhoulPanic(MetroForm obj1) {
-			obj = obj1;
+		public GhoulPanic(MetroForm parent) {
+			parentForm = parent;
 			//Create screen
 			InitializeComponent();	
 		}

@@ -7,8 +7,8 @@ namespace FFBPluginGUI {
 	/// </summary>
 	public class GunBuster : Helper {
 		//Constructor
-		public GunBuster(MetroForm obj1) {
-			obj = obj1;
+		public GunBuster(MetroForm parent) {
+			parentForm = parent;
 			//Create screen
 			InitializeComponent();	
 		}

@@ -16,7 +16,7 @@ namespace FFBPluginGUI
     {
         protected System.ComponentModel.Container components;
         protected System.Windows.Forms.Timer inputSelectTimer;
-        protected MetroForm obj;
+        protected MetroForm parentForm;
         /// <summary>
         /// Page widths in pixels. A one-column page takes 165, which is one short item plus the
         /// gap. A two-column page takes 320, which is two short columns or one long item.
@@ -173,13 +173,13 @@ namespace FFBPluginGUI
         }
 
         /// <summary>
-        /// Returns to the parent form. obj must be assigned before this link can be clicked. The
-        /// form is only hidden, so its controls and settings bindings stay alive.
+        /// Returns to the parent form. parentForm must be assigned before this link can be clicked.
+        /// The form is only hidden, so its controls and settings bindings stay alive.
         /// </summary>
         protected void BackLink_Click(object sender, EventArgs e)
         {
             Hide(); 
-            obj.Show();
+            parentForm.Show();
         }
 
         /// <summary>

@@ -7,8 +7,8 @@ namespace FFBPluginGUI {
 	/// </summary>
 	public class LaserGhost : Helper {
 		//Constructor
-		public LaserGhost(MetroForm obj1) {
-			obj = obj1;
+		public LaserGhost(MetroForm parent) {
+			parentForm = parent;
 			//Create screen
 			InitializeComponent();	
 		}

@@ -8,9 +8,9 @@ namespace FFBPluginGUI
     /// </summary>
     public class LeMans24 : Helper
     {
-        public LeMans24(MetroForm obj1)
+        public LeMans24(MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent(); // Initializes everything
         }
         private void InitializeComponent()

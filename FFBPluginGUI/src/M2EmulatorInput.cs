@@ -7,8 +7,8 @@ namespace FFBPluginGUI {
     /// </summary>
     public class M2EmulatorInput : Helper {
         //Constructor
-        public M2EmulatorInput(MetroForm obj1) {
-            obj = obj1;
+        public M2EmulatorInput(MetroForm parent) {
+            parentForm = parent;
             //Create screen
             InitializeComponent();
         }

@@ -4,11 +4,11 @@ namespace FFBPluginGUI
 {
     public class MKGP110Custom : Helper
     {
-        public MKGP110Custom(MetroFramework.Forms.MetroForm obj1)
+        public MKGP110Custom(MetroFramework.Forms.MetroForm parent)
         {
-            // obj is assigned before InitializeComponent so the host form is already set when the
-            // controls are built.
-            obj = obj1;
+            // parentForm is assigned before InitializeComponent so the host form is already set when
+            // the controls are built.
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class MKGP110Real : Helper
     {
-        public MKGP110Real(MetroFramework.Forms.MetroForm obj1)
+        public MKGP110Real(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

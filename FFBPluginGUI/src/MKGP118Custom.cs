@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class MKGP118Custom : Helper
     {
-        public MKGP118Custom(MetroFramework.Forms.MetroForm obj1)
+        public MKGP118Custom(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

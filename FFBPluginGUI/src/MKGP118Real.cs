@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class MKGP118Real : Helper
     {
-        public MKGP118Real(MetroFramework.Forms.MetroForm obj1)
+        public MKGP118Real(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

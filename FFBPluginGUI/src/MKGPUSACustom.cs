@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class MKGPUSACustom : Helper
     {
-        public MKGPUSACustom(MetroFramework.Forms.MetroForm obj1)
+        public MKGPUSACustom(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class MKGPUSAReal : Helper
     {
-        public MKGPUSAReal(MetroFramework.Forms.MetroForm obj1)
+        public MKGPUSAReal(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

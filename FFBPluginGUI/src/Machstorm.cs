@@ -8,8 +8,8 @@ namespace FFBPluginGUI {
     /// </summary>
     public class Machstorm : Helper {
         //Constructor
-        public Machstorm(MetroForm obj1) {
-            obj = obj1;
+        public Machstorm(MetroForm parent) {
+            parentForm = parent;
             //Create screen
             InitializeComponent();
         }

@@ -9,7 +9,8 @@ namespace FFBPluginGUI
 {
     /// <summary>
     /// The first window: a link for each settings page, by class name. A chosen page is created
-    /// with this form as its obj and shown in its place; its Back link shows this form again.
+    /// with this form as its parentForm and shown in its place; its Back link shows this form
+    /// again.
     /// </summary>
     public class MainForm : MetroForm
     {

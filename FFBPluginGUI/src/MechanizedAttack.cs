@@ -7,8 +7,8 @@ namespace FFBPluginGUI {
 	/// </summary>
 	public class MechanizedAttack : Helper {
 		//Constructor
-		public MechanizedAttack(MetroForm obj1) {
-			obj = obj1;
+		public MechanizedAttack(MetroForm parent) {
+			parentForm = parent;
 			//Create screen
 			InitializeComponent();	
 		}

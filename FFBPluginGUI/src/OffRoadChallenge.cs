@@ -7,8 +7,8 @@ namespace FFBPluginGUI {
 	/// </summary>
 	public class OffRoadChallenge : Helper {
 		//Constructor
-		public OffRoadChallenge(MetroForm obj1) {
-			obj = obj1;
+		public OffRoadChallenge(MetroForm parent) {
+			parentForm = parent;
 			//Create screen
 			InitializeComponent();	
 		}

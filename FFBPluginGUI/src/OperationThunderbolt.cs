@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class OperationThunderbolt : Helper
     {
-        public OperationThunderbolt(MetroFramework.Forms.MetroForm obj1)
+        public OperationThunderbolt(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class OperationWolf : Helper
     {
-        public OperationWolf(MetroFramework.Forms.MetroForm obj1)
+        public OperationWolf(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -7,9 +7,9 @@ namespace FFBPluginGUI
         /// <summary>
         /// The page for this game caps feedback length at 1000, not 10000.
         /// </summary>
-        public OutRunners(MetroFramework.Forms.MetroForm obj1)
+        public OutRunners(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

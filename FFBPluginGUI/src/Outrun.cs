@@ -8,8 +8,8 @@ namespace FFBPluginGUI {
 	/// </summary>
 	public class Outrun : Helper {
 		//Constructor
-		public Outrun(MetroForm obj1) {
-			obj = obj1;
+		public Outrun(MetroForm parent) {
+			parentForm = parent;
 			//Create screen
 			InitializeComponent();	
 		}

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class Outrun2 : Helper
     {
-        public Outrun2(MetroFramework.Forms.MetroForm obj1)
+        public Outrun2(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class Outrun2Input : Helper
     {
-        public Outrun2Input(MetroFramework.Forms.MetroForm obj1)
+        public Outrun2Input(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class PointBlank2 : Helper
     {
-        public PointBlank2(MetroFramework.Forms.MetroForm obj1)
+        public PointBlank2(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class PokkenTournament : Helper
     {
-        public PokkenTournament(MetroFramework.Forms.MetroForm obj1)
+        public PokkenTournament(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class PowerDrift : Helper
     {
-        public PowerDrift(MetroFramework.Forms.MetroForm obj1)
+        public PowerDrift(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

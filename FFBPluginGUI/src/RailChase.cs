@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class RailChase : Helper
     {
-        public RailChase(MetroFramework.Forms.MetroForm obj1)
+        public RailChase(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

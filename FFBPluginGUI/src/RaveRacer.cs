@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class RaveRacer : Helper
     {
-        public RaveRacer(MetroFramework.Forms.MetroForm obj1)
+        public RaveRacer(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

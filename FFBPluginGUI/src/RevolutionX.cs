@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class RevolutionX : Helper
     {
-        public RevolutionX(MetroFramework.Forms.MetroForm obj1)
+        public RevolutionX(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class RingRiders : Helper
     {
-        public RingRiders(MetroFramework.Forms.MetroForm obj1)
+        public RingRiders(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

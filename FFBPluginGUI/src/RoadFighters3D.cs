@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class RoadFighters3D : Helper
     {
-        public RoadFighters3D(MetroFramework.Forms.MetroForm obj1)
+        public RoadFighters3D(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

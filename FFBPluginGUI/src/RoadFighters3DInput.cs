@@ -6,12 +6,12 @@ namespace FFBPluginGUI
     public class RoadFighters3DInput : Helper
     {
         /// <summary>
-        /// The form is stored in obj before InitializeComponent runs, because the page's controls
-        /// are built inside that call.
+        /// The form is stored in parentForm before InitializeComponent runs, because the page's
+        /// controls are built inside that call.
         /// </summary>
-        public RoadFighters3DInput(MetroForm obj1)
+        public RoadFighters3DInput(MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent(); // Initializes everything
         }
         /// <summary>

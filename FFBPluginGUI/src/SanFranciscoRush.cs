@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class SanFranciscoRush : Helper
     {
-        public SanFranciscoRush(MetroFramework.Forms.MetroForm obj1)
+        public SanFranciscoRush(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

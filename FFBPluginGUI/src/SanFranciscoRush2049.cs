@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class SanFranciscoRush2049 : Helper
     {
-        public SanFranciscoRush2049(MetroFramework.Forms.MetroForm obj1)
+        public SanFranciscoRush2049(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class SanFranciscoRushTheRock : Helper
     {
-        public SanFranciscoRushTheRock(MetroFramework.Forms.MetroForm obj1)
+        public SanFranciscoRushTheRock(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

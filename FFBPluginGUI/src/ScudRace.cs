@@ -8,9 +8,9 @@ namespace FFBPluginGUI
     /// </summary>
     public class ScudRace : Helper
     {
-        public ScudRace(MetroForm obj1)
+        public ScudRace(MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent(); // Initializes everything
         }
         private void InitializeComponent()

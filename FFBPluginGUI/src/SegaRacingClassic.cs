@@ -9,9 +9,9 @@ namespace FFBPluginGUI
     /// </summary>
     public class SegaRacingClassic : Helper
     {
-        public SegaRacingClassic(MetroForm obj1)
+        public SegaRacingClassic(MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent(); // Initializes everything
         }
         private void InitializeComponent()

@@ -8,9 +8,9 @@ namespace FFBPluginGUI
     /// </summary>
     public class SegaRally2 : Helper
     {
-        public SegaRally2(MetroForm obj1)
+        public SegaRally2(MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent(); // Initializes everything
         }
         private void InitializeComponent()

@@ -8,9 +8,9 @@ namespace FFBPluginGUI
     /// </summary>
     public class SegaRally3 : Helper
     {
-        public SegaRally3(MetroForm obj1)
+        public SegaRally3(MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent(); // Initializes everything
         }
         private void InitializeComponent()

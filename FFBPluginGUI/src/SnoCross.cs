@@ -9,9 +9,9 @@ namespace FFBPluginGUI
     /// </summary>
     public class SnoCross : Helper
     {
-        public SnoCross(MetroForm obj1)
+        public SnoCross(MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent(); // Initializes everything
         }
         private void InitializeComponent()

@@ -8,9 +8,9 @@ namespace FFBPluginGUI
     /// </summary>
     public class SonicAllStars : Helper
     {
-        public SonicAllStars(MetroForm obj1)
+        public SonicAllStars(MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent(); // Initializes everything
         }
         private void InitializeComponent()

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class Spacegun : Helper
     {
-        public Spacegun(MetroFramework.Forms.MetroForm obj1)
+        public Spacegun(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

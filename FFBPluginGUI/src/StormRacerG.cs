@@ -9,9 +9,9 @@ namespace FFBPluginGUI
     /// </summary>
     public class StormRacerG : Helper
     {
-        public StormRacerG(MetroForm obj1)
+        public StormRacerG(MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent(); // Initializes everything
         }
         private void InitializeComponent()

@@ -8,9 +8,9 @@ namespace FFBPluginGUI
     /// </summary>
     public class StrengthInput : Helper
     {
-        public StrengthInput(MetroForm obj1)
+        public StrengthInput(MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent(); // Initializes everything
         }
         private void InitializeComponent()

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class SuperChase : Helper
     {
-        public SuperChase(MetroFramework.Forms.MetroForm obj1)
+        public SuperChase(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 

@@ -4,9 +4,9 @@ namespace FFBPluginGUI
 {
     public class Terminator2 : Helper
     {
-        public Terminator2(MetroFramework.Forms.MetroForm obj1)
+        public Terminator2(MetroFramework.Forms.MetroForm parent)
         {
-            obj = obj1;
+            parentForm = parent;
             InitializeComponent();
         }
 
