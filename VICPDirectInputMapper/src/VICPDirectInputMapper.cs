@@ -15,7 +15,7 @@ internal static class VICPDirectInputMapper
     /// <summary>
     /// Escapes only backslash and double quote; a null value becomes an empty JSON string.
     /// </summary>
-    private static string Q(string value)
+    private static string Quote(string value)
     {
         return "\"" + (value ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
     }
@@ -29,8 +29,7 @@ internal static class VICPDirectInputMapper
         if (File.Exists(overridePath))
         {
             var guids = new HashSet<Guid>();
-            string[] lines = File.ReadAllLines(overridePath);
-            foreach (string line in lines)
+            foreach (string line in File.ReadAllLines(overridePath))
             {
                 Guid guid;
                 if (!string.IsNullOrWhiteSpace(line) && Guid.TryParse(line, out guid))
@@ -45,11 +44,11 @@ internal static class VICPDirectInputMapper
 
         return devices.Where(d =>
             d.Type != DeviceType.Mouse &&
-            (int)d.UsagePage != -256 &&
-            (int)d.Usage != 128 &&
-            (int)d.Usage != 1 &&
-            (int)d.UsagePage != -189 &&
-            (int)d.UsagePage != 3).ToList();
+            d.UsagePage != UsagePage.VendorDefinedBegin &&
+            d.Usage != UsageId.GenericSystemCtl &&
+            d.Usage != UsageId.GenericPointer &&
+            d.UsagePage != unchecked((UsagePage)0xFF43) &&
+            d.UsagePage != UsagePage.Vr).ToList();
     }
 
     private static bool IsAxis(JoystickOffset offset)
@@ -83,7 +82,7 @@ internal static class VICPDirectInputMapper
             {
                 foreach (var device in devices)
                 {
-                    Console.WriteLine("{\"name\":" + Q(device.InstanceName) + ",\"guid\":" + Q(device.InstanceGuid.ToString()) + ",\"type\":" + Q(device.Type.ToString()) + "}");
+                    Console.WriteLine("{\"name\":" + Quote(device.InstanceName) + ",\"guid\":" + Quote(device.InstanceGuid.ToString()) + ",\"type\":" + Quote(device.Type.ToString()) + "}");
                 }
                 return;
             }
@@ -244,23 +243,24 @@ internal static class VICPDirectInputMapper
     /// </summary>
     private static void EmitStatus(DeviceInstance device, string message)
     {
-        Console.Error.WriteLine("{\"event\":\"status\",\"name\":" + Q(device.InstanceName) + ",\"message\":" + Q(message) + "}");
+        Console.Error.WriteLine("{\"event\":\"status\",\"name\":" + Quote(device.InstanceName) + ",\"message\":" + Quote(message) + "}");
     }
 
     /// <summary>
-    /// index is the raw JoystickOffset value; pov is 0 for anything other than a hat.
+    /// offset, the raw JoystickOffset value, is written as index; pov is 0 for anything other than
+    /// a hat.
     /// </summary>
     private static void Emit(string kind, int offset, bool minus, DeviceInstance device, int pov, string bind)
     {
         Console.WriteLine(
-            "{\"kind\":" + Q(kind) +
+            "{\"kind\":" + Quote(kind) +
             ",\"index\":" + offset +
             ",\"minus\":" + (minus ? "true" : "false") +
-            ",\"guid\":" + Q(device.InstanceGuid.ToString()) +
-            ",\"name\":" + Q(device.InstanceName) +
-            ",\"deviceType\":" + Q(device.Type.ToString()) +
+            ",\"guid\":" + Quote(device.InstanceGuid.ToString()) +
+            ",\"name\":" + Quote(device.InstanceName) +
+            ",\"deviceType\":" + Quote(device.Type.ToString()) +
             ",\"pov\":" + pov +
-            ",\"bind\":" + Q(bind) +
+            ",\"bind\":" + Quote(bind) +
             "}");
     }
 }

@@ -230,11 +230,11 @@ internal static class VICPJvsService
     static bool IsTpuiInputDevice(DeviceInstance device)
     {
         return device.Type != DeviceType.Mouse &&
-               device.UsagePage != unchecked((SharpDX.Multimedia.UsagePage)0xFF00) &&
-               device.Usage != (SharpDX.Multimedia.UsageId)0x80 &&
+               device.UsagePage != SharpDX.Multimedia.UsagePage.VendorDefinedBegin &&
+               device.Usage != SharpDX.Multimedia.UsageId.GenericSystemCtl &&
                device.Usage != SharpDX.Multimedia.UsageId.GenericPointer &&
                device.UsagePage != unchecked((SharpDX.Multimedia.UsagePage)0xFF43) &&
-               device.UsagePage != (SharpDX.Multimedia.UsagePage)0x03;
+               device.UsagePage != SharpDX.Multimedia.UsagePage.Vr;
     }
 
     static InputListener tpuiInputListener;
