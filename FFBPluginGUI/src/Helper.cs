@@ -1996,8 +1996,8 @@ namespace FFBPluginGUI
 
         /// <summary>
         /// Refreshes one input-select label from the settings file on each tick. It updates only
-        /// while waitingForInput is false. The value 99 is shown as "Not Defined". Key types show the
-        /// stored text, other types show the stored number.
+        /// while waitingForInput is false. The value 99 is shown as "Not Defined". Key types show
+        /// the stored text, other types show the stored number.
         /// </summary>
         protected void InputSelectTimer_Tick(object sender, EventArgs e, int index)
         {

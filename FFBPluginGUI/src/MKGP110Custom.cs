@@ -6,8 +6,8 @@ namespace FFBPluginGUI
     {
         public MKGP110Custom(MetroFramework.Forms.MetroForm parent)
         {
-            // parentForm is assigned before InitializeComponent so the host form is already set when
-            // the controls are built.
+            // parentForm is assigned before InitializeComponent so the host form is already set
+            // when the controls are built.
             parentForm = parent;
             InitializeComponent();
         }
